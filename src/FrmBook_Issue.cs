@@ -110,6 +110,17 @@ namespace LIBRARYPANEL
             }
         }
 
+        private void fillGrid()
+        {
+            // The loans still out (Status 1), with the ids that dgv_CellDoubleClick reads and the
+            // student's and the book's names beside them.
+            SqlDataAdapter da = new SqlDataAdapter("select BI.IR_ID, BI.Issue_Id, S.CLASS_Id as Class_ID, BI.Stu_Id, S.FNAME+' '+S.LNAME as Student, B.BK_CATID, BI.Book_Id, B.BOOK_NAME, BI.Issue_Date, BI.Return_Date from Book_IssueRecieve BI join Stu_Registration S on S.STU_ID=BI.Stu_Id join Book_Registration B on B.BOOK_ID=BI.Book_Id where BI.Status=@status", DataConnection.cn);
+            da.SelectCommand.Parameters.AddWithValue("@status", 1);
+            DataTable dt = new DataTable();
+            da.Fill(dt);
+            dgv.DataSource = dt;
+        }
+
         private void fillcboClass()
         {
             SqlDataAdapter da = new SqlDataAdapter("select  Class_ID, CLASS from Class_Master", DataConnection.cn);
@@ -195,7 +206,7 @@ namespace LIBRARYPANEL
             fillcboStudent();
 
        cboSudentName.SelectedValue = int.Parse(dgv.Rows[e.RowIndex].Cells["Stu_Id"].Value.ToString());
-            cboCetegory.SelectedValue = dgv.Rows[e.RowIndex].Cells["BK_CATID"].Value.ToString();
+            cboCetegory.SelectedValue = int.Parse(dgv.Rows[e.RowIndex].Cells["BK_CATID"].Value.ToString());
             fillcboBook();
             cboBookName.SelectedValue = int.Parse(dgv.Rows[e.RowIndex].Cells["Book_Id"].Value.ToString());
             dtpIssueDate.Value = Convert.ToDateTime(dgv.Rows[e.RowIndex].Cells["Issue_Date"].Value.ToString());
