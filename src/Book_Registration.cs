@@ -5,7 +5,6 @@ namespace LIBRARYPANEL
     using System.Data;
     using System.Data.Linq;
     using System.Data.Linq.Mapping;
-    using System.Runtime.CompilerServices;
 
     [Table(Name="dbo.Book_Registration")]
     public class Book_Registration : INotifyPropertyChanging, INotifyPropertyChanged
@@ -24,8 +23,6 @@ namespace LIBRARYPANEL
         private int _STATUS;
         private EntitySet<Book_IssueRecieve> _Book_IssueRecieves;
         private EntityRef<BkCategory_Master> _BkCategory_Master;
-        private PropertyChangingEventHandler PropertyChangingEvent;
-        private PropertyChangedEventHandler PropertyChangedEvent;
 
         public Book_Registration()
         {
@@ -281,33 +278,9 @@ namespace LIBRARYPANEL
             }
         }
 
-        public event PropertyChangingEventHandler PropertyChanging
-        {
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            add
-            {
-                this.PropertyChangingEvent = (PropertyChangingEventHandler) Delegate.Combine(this.PropertyChangingEvent, value);
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            remove
-            {
-                this.PropertyChangingEvent = (PropertyChangingEventHandler) Delegate.Remove(this.PropertyChangingEvent, value);
-            }
-        }
+        public event PropertyChangingEventHandler PropertyChanging;
 
-        public event PropertyChangedEventHandler PropertyChanged
-        {
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            add
-            {
-                this.PropertyChangedEvent = (PropertyChangedEventHandler) Delegate.Combine(this.PropertyChangedEvent, value);
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            remove
-            {
-                this.PropertyChangedEvent = (PropertyChangedEventHandler) Delegate.Remove(this.PropertyChangedEvent, value);
-            }
-        }
+        public event PropertyChangedEventHandler PropertyChanged;
 
         private void attach_Book_IssueRecieves(Book_IssueRecieve entity)
         {
@@ -323,17 +296,17 @@ namespace LIBRARYPANEL
 
         protected virtual void SendPropertyChanged(string propertyName)
         {
-            if (this.PropertyChangedEvent != null)
+            if (this.PropertyChanged != null)
             {
-                this.PropertyChangedEvent(this, new PropertyChangedEventArgs(propertyName));
+                this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
 
         protected virtual void SendPropertyChanging()
         {
-            if (this.PropertyChangingEvent != null)
+            if (this.PropertyChanging != null)
             {
-                this.PropertyChangingEvent(this, emptyChangingEventArgs);
+                this.PropertyChanging(this, emptyChangingEventArgs);
             }
         }
     }
