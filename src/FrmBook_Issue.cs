@@ -172,7 +172,7 @@ namespace LIBRARYPANEL
             // The query is deferred, so it runs when assigned as DataSource. SelectedValue must be
             // set first, because a null value throws in ToString and a non-numeric one throws in
             // int.Parse.
-            var loanEligibleQuery = from BR in context.Book_Registrations
+            var bookQuery = from BR in context.Book_Registrations
                                     where BR.BK_CATID == int.Parse(cboCetegory.SelectedValue.ToString())
                                     select new
                                     {
@@ -180,7 +180,7 @@ namespace LIBRARYPANEL
                                         BOOK_ID = BR.BOOK_ID
                                     };
 
-            cboBookName.DataSource = loanEligibleQuery;
+            cboBookName.DataSource = bookQuery;
             cboBookName.DisplayMember = "BOOK_NAME";
             cboBookName.ValueMember = "BOOK_ID";
             cboBookName.SelectedIndex = -1;
