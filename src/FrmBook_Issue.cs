@@ -271,9 +271,9 @@ namespace LIBRARYPANEL
                         Issue_Id = txtIssueID.Text,
                         Stu_Id = int.Parse(cboSudentName.SelectedValue.ToString()),
                         Book_Id =int.Parse(cboBookName.SelectedValue.ToString()),
-                        Issue_Date = Convert.ToDateTime(dtpIssueDate.Value),
-                        Return_Date = Convert.ToDateTime(dtpReturnDate.Value),
-                       Recieve_Date  = Convert.ToDateTime(dtpReturnDate.Value),
+                        Issue_Date = dtpIssueDate.Value,
+                        Return_Date = dtpReturnDate.Value,
+                       Recieve_Date  = dtpReturnDate.Value,
                        Status  = 1,
                        Sc_id = DataConnection.SchoolId
                     };
